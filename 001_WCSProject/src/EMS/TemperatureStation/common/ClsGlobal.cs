@@ -127,6 +127,7 @@ namespace DBAccess.EAI
         public static string defaultCustomerELSAVEX = "ELSAVEX";
         public static string defaultCustomerRENVIRA = "RENVIRA";
         public static string defaultCustomerZENVILIX = "ZENVILIX";
+        public static string defaultCustomerOBM777 = "OBM777";
         public static string defaultCustomer = defaultCustomerDefault;
 
         public static bool isOldver = false;    //旧版本标示
