@@ -1,0 +1,49 @@
+using System.Configuration;
+using System.IO;
+using System.Reflection;
+using Boundary.EAI;
+using DBAccess.EAI;
+
+namespace WCSProject.Tests
+{
+    /// <summary>
+    /// 测试用数据库连接：与程序一样设定 ClsGlobal 的两个连接
+    /// </summary>
+    internal static class TestDb
+    {
+        public const string MainConnection = "Provider=SQLOLEDB;Data Source=localhost;Initial Catalog=wcs;User ID=wcs;Password=wcs";
+
+        public static void Open()
+        {
+            if (ClsGlobal.objTempDataConnect == null)
+            {
+                ClsGlobal.objTempDataConnect = new ClsOleDataHepler();
+            }
+            if (ClsGlobal.objDataConnect == null)
+            {
+                ClsGlobal.objDataConnect = new ClsDataConnect("connectionstring");
+            }
+        }
+
+        /// <summary>
+        /// Mono 的 ConfigurationManager.RefreshSection 为空实现，不重新读取 exe.config；
+        /// 清除其缓存，如同 .NET 的 RefreshSection 或程序重新启动
+        /// </summary>
+        public static void RefreshConfig()
+        {
+            object configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            configSystem.GetType().GetField("cfg", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(configSystem, null);
+        }
+
+        public static string ConfigPath
+        {
+            get { return typeof(TestDb).Assembly.Location + ".config"; }
+        }
+
+        public static string LogText()
+        {
+            string path = Path.Combine(ClsGlobal.xmlConfigPath, ClsFormInfo.LogFileName);
+            return File.Exists(path) ? File.ReadAllText(path) : string.Empty;
+        }
+    }
+}
