@@ -8,8 +8,8 @@ root=$(cd "$here/../.." && pwd)
 read -r ver name <<<"$(pg_lsclusters -h | head -n 1 | awk '{print $1, $2}')"
 pg_lsclusters -h | grep -q online || pg_ctlcluster "$ver" "$name" start
 sql() { runuser -u postgres -- psql -q -v ON_ERROR_STOP=1 -c "$1"; }
-sql "drop database if exists wcs"
-sql "drop database if exists scaninfo"
+sql "drop database if exists wcs with (force)"
+sql "drop database if exists scaninfo with (force)"
 sql "drop role if exists wcs"
 sql "create role wcs login password 'wcs'"
 sql "create database wcs owner wcs"

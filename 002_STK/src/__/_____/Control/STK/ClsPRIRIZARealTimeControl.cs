@@ -1579,7 +1579,7 @@ namespace Control.STK
 		#region 更新进价
 		public static int changed_inprice(Byte[] data,int start ,string suppliercode,string gdsincode,double inprice)
 		{
-			OleDbParameter[] myParameters = new OleDbParameter[7];
+			OleDbParameter[] myParameters = new OleDbParameter[5];
 			OleDbParameter parameter = new OleDbParameter("@suppliercode",OleDbType.VarChar,20);
 			parameter.Direction = ParameterDirection.Input;
 			parameter.Value =suppliercode;
