@@ -127,6 +127,7 @@ namespace WCSProject.Tests
         [Fact]
         public void FolderTabSavesTheDirectoriesToTheConfig()
         {
+            string sDefaultDir = ClsGlobal.xmlConfigPath + "\\" + ClsGlobal.defaultUsedSoftware;
             using (FrmParameterFile2 form = new FrmParameterFile2())
             {
                 form.Show();
@@ -138,7 +139,7 @@ namespace WCSProject.Tests
                 Assert.Equal(1, Click(form, "button4", DialogResult.OK));
             }
             Assert.Equal("/tmp/scan", ClsGlobal.ssFileSaveDir);
-            Assert.Equal(ClsGlobal.xmlConfigPath + "\\" + ClsGlobal.defaultUsedSoftware, ClsGlobal.ssFileSendDir);
+            Assert.Equal(sDefaultDir, ClsGlobal.ssFileSendDir);
             XmlDocument config = new XmlDocument();
             config.Load(TestDb.ConfigPath);
             Assert.Equal("/tmp/scan", config.SelectSingleNode("configuration/appSettings/add[@key='ssFileSaveDir']/@value").Value);
