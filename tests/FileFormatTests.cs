@@ -119,6 +119,9 @@ namespace WCSProject.Tests
                 Click(form, "button2", DialogResult.OK);
                 Assert.StartsWith("select cBarcode as cBarcode,nAmount as nAmount,", txtbSQL.Text);
                 Assert.EndsWith(" from goods where dept = '01'", txtbSQL.Text);
+                Click(form, "btnCopy", DialogResult.OK);
+                Assert.Equal(txtbSQL.Text, Clipboard.GetText());
+                Assert.Equal(1, Click(form, "btnTestDB", DialogResult.OK));
                 Click(form, "btnClearSet", DialogResult.OK);
                 Assert.Equal("", dgFields.Rows[0].Cells["cCustField"].Value);
             }
@@ -134,6 +137,9 @@ namespace WCSProject.Tests
                 Application.DoEvents();
                 TabControl tabControl1 = Find<TabControl>(form, "tabControl1");
                 tabControl1.SelectedIndex = 1;
+                Find<TextBox>(form, "txtFileSaveDir").Text = "/tmp";
+                Assert.Equal(1, Click(form, "btnSelectDir", DialogResult.OK));
+                Assert.Equal("/tmp", Find<TextBox>(form, "txtFileSaveDir").Text.TrimEnd('/'));
                 Find<TextBox>(form, "txtFileSaveDir").Text = " /tmp/scan ";
                 Find<TextBox>(form, "txtFileSendDir").Text = "";
                 Assert.Equal(1, Click(form, "button4", DialogResult.OK));
