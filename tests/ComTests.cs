@@ -73,7 +73,7 @@ namespace WCSProject.Tests
                 ClsDataConnect connect = ConnectAnswering(sConnection);
                 Assert.Equal(sConnection, connect.getConnectionstring());
                 Assert.True(connect.OpenConnection());
-                Assert.Equal(ClsEncryption.Encrypt(sConnection), SavedConnection());
+                Assert.Equal(ClsEncryption.Encrypt(sConnection), TestDb.ConfigFileValue("connectionstring"));
 
                 string sBefore = File.ReadAllText(TestDb.ConfigPath);
                 connect = ConnectAnswering(null);
@@ -84,13 +84,6 @@ namespace WCSProject.Tests
             {
                 ClsDataConnect.SaveConnection(TestDb.MainConnection);
             }
-        }
-
-        private static string SavedConnection()
-        {
-            System.Xml.XmlDocument config = new System.Xml.XmlDocument();
-            config.Load(TestDb.ConfigPath);
-            return config.SelectSingleNode("configuration/appSettings/add[@key='connectionstring']/@value").Value;
         }
     }
 }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.Data;
 using System.Linq;
-using System.Xml;
 using Control.STK;
 using DBAccess.EAI;
 using Xunit;
@@ -76,18 +75,14 @@ namespace WCSProject.Tests
             // 未设定的目录取程序目录下的软件名
             Assert.Equal(ClsGlobal.xmlConfigPath + "\\" + ClsGlobal.defaultUsedSoftware, ClsGlobal.ssFileSendDir);
 
-            XmlDocument config = new XmlDocument();
-            config.Load(TestDb.ConfigPath);
-            Assert.Equal("Y", config.SelectSingleNode("configuration/appSettings/add[@key='isInsertSoftwareDB']/@value").Value);
+            Assert.Equal("Y", TestDb.ConfigFileValue("isInsertSoftwareDB"));
         }
 
         [Fact]
         public void ConnectionIsSavedEncryptedAndPlainStringsRoundTrip()
         {
             ClsParameterControl.SaveConnection(TestDb.MainConnection);
-            XmlDocument config = new XmlDocument();
-            config.Load(TestDb.ConfigPath);
-            string sSaved = config.SelectSingleNode("configuration/appSettings/add[@key='connectionstring']/@value").Value;
+            string sSaved = TestDb.ConfigFileValue("connectionstring");
             Assert.NotEqual(TestDb.MainConnection, sSaved);
             Assert.Equal(TestDb.MainConnection, ClsEncryption.Decrypt(sSaved));
 

@@ -1,6 +1,5 @@
 using System.Data;
 using System.Windows.Forms;
-using System.Xml;
 using Boundary.EAI;
 using Control.STK;
 using DBAccess.EAI;
@@ -146,9 +145,7 @@ namespace WCSProject.Tests
             }
             Assert.Equal("/tmp/scan", ClsGlobal.ssFileSaveDir);
             Assert.Equal(sDefaultDir, ClsGlobal.ssFileSendDir);
-            XmlDocument config = new XmlDocument();
-            config.Load(TestDb.ConfigPath);
-            Assert.Equal("/tmp/scan", config.SelectSingleNode("configuration/appSettings/add[@key='ssFileSaveDir']/@value").Value);
+            Assert.Equal("/tmp/scan", TestDb.ConfigFileValue("ssFileSaveDir"));
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System.Configuration;
 using System.IO;
 using System.Reflection;
+using System.Xml;
 using Boundary.EAI;
 using DBAccess.EAI;
 
@@ -38,6 +39,16 @@ namespace WCSProject.Tests
         public static string ConfigPath
         {
             get { return typeof(TestDb).Assembly.Location + ".config"; }
+        }
+
+        /// <summary>
+        /// 直接从 exe.config 文件读取 appSettings 的值
+        /// </summary>
+        public static string ConfigFileValue(string key)
+        {
+            XmlDocument config = new XmlDocument();
+            config.Load(ConfigPath);
+            return config.SelectSingleNode("configuration/appSettings/add[@key='" + key + "']/@value").Value;
         }
 
         public static string LogText()
