@@ -6,7 +6,11 @@ set -e
 here=$(cd "$(dirname "$0")" && pwd)
 root=$(cd "$here/../.." && pwd)
 read -r ver name <<<"$(pg_lsclusters -h | head -n 1 | awk '{print $1, $2}')"
-pg_lsclusters -h | grep -q online || pg_ctlcluster "$ver" "$name" start
+if ! pg_lsclusters -h | grep -q online; then
+    # a cluster that is down holds no socket: a lock left by an earlier machine state would stop the start
+    rm -f /var/run/postgresql/.s.PGSQL.*
+    pg_ctlcluster "$ver" "$name" start
+fi
 sql() { runuser -u postgres -- psql -q -v ON_ERROR_STOP=1 -c "$1"; }
 sql "drop database if exists wcs with (force)"
 sql "drop database if exists scaninfo with (force)"
