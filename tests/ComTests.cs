@@ -37,31 +37,13 @@ namespace WCSProject.Tests
         /// </summary>
         private static ClsDataConnect ConnectAnswering(string text)
         {
-            Timer timer = new Timer();
-            timer.Interval = 200;
-            timer.Tick += (sender, e) =>
+            ClsDataConnect connect = null;
+            TestDb.Answering(() => connect = new ClsDataConnect(true), form =>
             {
-                foreach (Form form in Application.OpenForms)
-                {
-                    System.Windows.Forms.Control[] found = form.Controls.Find("txtConnection", false);
-                    if (found.Length > 0)
-                    {
-                        timer.Stop();
-                        found[0].Text = text ?? "";
-                        form.DialogResult = text == null ? DialogResult.Cancel : DialogResult.OK;
-                        return;
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                return new ClsDataConnect(true);
-            }
-            finally
-            {
-                timer.Dispose();
-            }
+                form.Controls.Find("txtConnection", false)[0].Text = text ?? "";
+                form.DialogResult = text == null ? DialogResult.Cancel : DialogResult.OK;
+            });
+            return connect;
         }
 
         [Fact]

@@ -27,31 +27,7 @@ namespace WCSProject.Tests
         /// </summary>
         private static int Click(Form form, string button, DialogResult answer)
         {
-            int boxes = 0;
-            Timer timer = new Timer();
-            timer.Interval = 100;
-            timer.Tick += (sender, e) =>
-            {
-                foreach (Form open in Application.OpenForms)
-                {
-                    if (open != form && open.Modal)
-                    {
-                        boxes++;
-                        open.DialogResult = answer;
-                        return;
-                    }
-                }
-            };
-            timer.Start();
-            try
-            {
-                Find<Button>(form, button).PerformClick();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            return boxes;
+            return TestDb.Answering(() => Find<Button>(form, button).PerformClick(), open => open.DialogResult = answer);
         }
 
         private static string Title(DataGridView grid, int row)

@@ -1,6 +1,8 @@
+using System;
 using System.Configuration;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using System.Xml;
 using Boundary.EAI;
 using DBAccess.EAI;
@@ -49,6 +51,38 @@ namespace WCSProject.Tests
             XmlDocument config = new XmlDocument();
             config.Load(ConfigPath);
             return config.SelectSingleNode("configuration/appSettings/add[@key='" + key + "']/@value").Value;
+        }
+
+        /// <summary>
+        /// 运行 action，其间出现的模态窗口 (消息框、对话框) 交给 answer 关闭，返回窗口个数
+        /// </summary>
+        public static int Answering(Action action, Action<Form> answer)
+        {
+            int boxes = 0;
+            Timer timer = new Timer();
+            timer.Interval = 100;
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form open in Application.OpenForms)
+                {
+                    if (open.Modal)
+                    {
+                        boxes++;
+                        answer(open);
+                        return;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return boxes;
         }
 
         public static string LogText()
