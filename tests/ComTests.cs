@@ -37,8 +37,13 @@ namespace WCSProject.Tests
         /// </summary>
         private static ClsDataConnect ConnectAnswering(string text)
         {
+            return ConnectAnswering(text, () => new ClsDataConnect(true));
+        }
+
+        private static ClsDataConnect ConnectAnswering(string text, System.Func<ClsDataConnect> create)
+        {
             ClsDataConnect connect = null;
-            TestDb.Answering(() => connect = new ClsDataConnect(true), form =>
+            TestDb.Answering(() => connect = create(), form =>
             {
                 form.Controls.Find("txtConnection", false)[0].Text = text ?? "";
                 form.DialogResult = text == null ? DialogResult.Cancel : DialogResult.OK;
@@ -61,10 +66,16 @@ namespace WCSProject.Tests
                 connect = ConnectAnswering(null);
                 Assert.Equal(sBefore, File.ReadAllText(TestDb.ConfigPath));
                 Assert.True(connect.OpenConnection());
+
+                // 自定连接名：选择的连接存于该名称下
+                connect = ConnectAnswering(TestDb.MainConnection, () => new ClsDataConnect("otherconnection"));
+                Assert.Equal(ClsEncryption.Encrypt(TestDb.MainConnection), TestDb.ConfigFileValue("otherconnection"));
+                Assert.Equal(ClsEncryption.Encrypt(sConnection), TestDb.ConfigFileValue("connectionstring"));
             }
             finally
             {
                 ClsDataConnect.SaveConnection(TestDb.MainConnection);
+                ClsDataConnect.SaveConfigString("otherconnection", "");
             }
         }
     }

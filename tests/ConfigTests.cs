@@ -53,6 +53,7 @@ namespace WCSProject.Tests
             ClsParameterControl.isInsertSoftwareDB = true;
             ClsParameterControl.ssFileSaveDir = "/tmp/save";
             ClsParameterControl.ssFileSendDir = "";
+            ClsParameterControl.connectionsoftname = "sa";
             ClsParameterControl.Savevalues();
 
             ClsParameterControl.defaultComPort = "COM9";
@@ -75,7 +76,18 @@ namespace WCSProject.Tests
             // 未设定的目录取程序目录下的软件名
             Assert.Equal(ClsGlobal.xmlConfigPath + "\\" + ClsGlobal.defaultUsedSoftware, ClsGlobal.ssFileSendDir);
 
+            Assert.Equal("sa", ClsGlobal.connectionsoftname);
             Assert.Equal("Y", TestDb.ConfigFileValue("isInsertSoftwareDB"));
+
+            // 未配置的整数、布尔参数保留原值
+            ClsDataConnect.SaveConfigString("defaultSocketPort", "");
+            ClsDataConnect.SaveConfigString("isLocalQuery", "");
+            ClsGlobal.defaultSocketPort = 10000;
+            ClsGlobal.isLocalQuery = true;
+            TestDb.RefreshConfig();
+            ClsParameterControl.Freshvalues();
+            Assert.Equal(10000, ClsParameterControl.defaultSocketPort);
+            Assert.True(ClsParameterControl.isLocalQuery);
         }
 
         [Fact]

@@ -66,6 +66,15 @@ namespace WCSProject.Tests
             DataTable dt = connect.DataQuery("select id from testitem where id > 2").Tables["default"];
             Assert.Single(dt.Rows);
             Assert.Equal(4, dt.Rows[0]["id"]);
+
+            // 各实例的事务各自提交、回滚
+            ClsDataConnect other = new ClsDataConnect("connectionstring");
+            connect.BeginTrans();
+            other.BeginTrans();
+            Assert.True(other.DataExecute("insert into testitem values (5, 'other')"));
+            connect.RollBackTrans();
+            other.CommitTrans();
+            Assert.Single(connect.DataQuery("select id from testitem where id = 5").Tables["default"].Rows);
         }
 
         [Fact]
@@ -76,8 +85,13 @@ namespace WCSProject.Tests
             Assert.False(ClsGlobal.objDataConnect.DataExecute("update no_such_table set x = 1"));
             Assert.Equal(-1, ClsGlobal.objTempDataConnect.DataExecute("delete from no_such_table"));
             Assert.Equal(0, ClsGlobal.objTempDataConnect.DataQuery("select * from no_such_table").Rows.Count);
+            Assert.Equal(-1, ClsGlobal.objTempDataConnect.ExecuteNonQuery(CommandType.Text, "delete from no_such_table"));
+            Assert.Equal(-1, ClsGlobal.objTempDataConnect.ExecuteSP("no_such_procedure"));
+            OleDbParameter msgerr = Parameter("@msgerr", OleDbType.VarChar, "");
+            msgerr.Direction = ParameterDirection.Output;
+            Assert.ThrowsAny<Exception>(() => ClsGlobal.objDataConnect.CallSQLSP("no_such_procedure", CommandType.StoredProcedure, new OleDbParameter[] { msgerr }));
             string log = TestDb.LogText().Substring(logLength);
-            Assert.Equal(4, log.Split(new string[] { "EU0001002" }, StringSplitOptions.None).Length - 1);
+            Assert.Equal(7, log.Split(new string[] { "EU0001002" }, StringSplitOptions.None).Length - 1);
             Assert.Contains("no_such_table", log);
         }
 
@@ -113,12 +127,23 @@ namespace WCSProject.Tests
                 Assert.Null(ClsOleDataHepler.GetNullableInt(reader, "nStartFlag"));
                 Assert.True(ClsOleDataHepler.GetBoolean(reader, "bBig"));
             }
-            // 读取器关闭时一并关闭连接，getConnection 重新打开
+            // 读取器关闭后连接仍打开，后续语句照常执行
+            Assert.Equal(2, helper.DataExecute("update ScanInfo set cStock = 'S2'"));
             Assert.Equal(ConnectionState.Open, helper.getConnection().State);
 
             helper.BeginTrans();
             InsertScan("T1", "出库", 1);
+            OleDbConnection connection;
+            using (ClsOleDataHepler other = new ClsOleDataHepler())
+            {
+                connection = other.getConnection();
+                other.BeginTrans();
+                Assert.Equal(1, other.DataExecute("update ScanInfo set cRemark2 = 'other' where cBarcode = 'A1'"));
+                other.CommitTrans();
+            }
+            Assert.Equal(ConnectionState.Closed, connection.State);
             helper.RollBackTrans();
+            Assert.Equal("other", Row("A1", "cRemark2"));
             helper.BeginTrans();
             InsertScan("T2", "出库", 1);
             helper.CommitTrans();

@@ -12,6 +12,7 @@ namespace WCSProject.Tests
     {
         private class ChildA : Form { }
         private class ChildB : Form { }
+        private class ChildC : Form { }
 
         [Fact]
         public void FormProcessMovesOnEnterSetsIconAndStylesGrid()
@@ -87,6 +88,10 @@ namespace WCSProject.Tests
                 ClsFormProcess1.ActionChildForm(mdi, new ChildB());
                 Assert.Equal(2, mdi.MdiChildren.Length);
                 Assert.Equal(FormWindowState.Maximized, mdi.MdiChildren[1].WindowState);
+
+                // 单一子窗体：关闭其他子窗体，并显示尚未打开的子窗体
+                ClsFormProcess1.ActionSingleChildForm(mdi, new ChildC());
+                Assert.IsType<ChildC>(Assert.Single(mdi.MdiChildren));
             }
         }
 

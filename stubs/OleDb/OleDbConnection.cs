@@ -37,6 +37,11 @@ namespace System.Data.OleDb
             Connection.Open();
         }
 
+        public void Close()
+        {
+            Connection.Close();
+        }
+
         public OleDbTransaction BeginTransaction()
         {
             return new OleDbTransaction(Connection.BeginTransaction());

@@ -20,7 +20,7 @@ namespace DBAccess.EAI
     public class ClsDataConnect
     {
         private OleDbConnection objConnection = new OleDbConnection();
-        private static OleDbTransaction objTransaction;
+        private OleDbTransaction objTransaction;
         public string configTypeName = "";
         private string connectionstringname = "connectionstring";
 
@@ -74,7 +74,7 @@ namespace DBAccess.EAI
 
                     if (mConn != null)
                     {
-                        SaveConnection(mConn.ConnectionString);
+                        SaveConfigString(connectionstringname, ClsEncryption.Encrypt(mConn.ConnectionString));
                         connectionstring = mConn.ConnectionString;
                     }
 
@@ -117,7 +117,7 @@ namespace DBAccess.EAI
 
                     if (mConn != null)
                     {
-                        SaveConnection(mConn.ConnectionString);
+                        SaveConfigString(connectionstringname, ClsEncryption.Encrypt(mConn.ConnectionString));
                         connectionstring = mConn.ConnectionString;
                     }
 
@@ -279,6 +279,7 @@ namespace DBAccess.EAI
             {
                 DBAccess.EAI.ClsGlobal.objErrorControl.WriteErrorLog("EU0001002", "DataConnect发生错误",
                                         E.Message + spName, configTypeName);
+                throw;
             }
             if (parameOut == null)
             {

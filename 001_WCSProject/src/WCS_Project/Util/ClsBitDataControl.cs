@@ -73,7 +73,7 @@ namespace Control.STK
                 return ascii.GetString(byteArray, 0, len);
             }
             string retstr = ascii.GetString(byteArray);
-            string val = "                                                    ";
+            string val = new string(' ', len - strLen);
             retstr += val.Substring(0, len - strLen);
             return retstr;
         }
@@ -94,7 +94,7 @@ namespace Control.STK
                 return ascii.GetString(byteArray, 0, len);
             }
             string retstr = ascii.GetString(byteArray);
-            string val = "                                                    ";
+            string val = new string(' ', len - strLen);
             retstr = (val.Substring(0, len - strLen)) + retstr;
             return retstr;
         }

@@ -73,7 +73,14 @@ namespace DBAccess.EAI
             this.reader = new System.Xml.XmlTextReader(configFilePath);
             this.reader.XmlResolver = null;
 
-            this.doc.Load(reader);
+            try
+            {
+                this.doc.Load(reader);
+            }
+            finally
+            {
+                this.reader.Close();
+            }
         }
         /// <summary>
         /// 关闭配置文件文本

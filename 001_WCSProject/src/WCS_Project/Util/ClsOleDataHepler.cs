@@ -20,12 +20,12 @@ namespace DBAccess.EAI
     /// 建工程ClsOleDataHepler.cs
     /// 
     /// </summary>
-    public class ClsOleDataHepler
+    public class ClsOleDataHepler : IDisposable
     {
         public static readonly string ConnectionStringtempDB = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\SCANINFO.mdb";
         private DateTime insertdatetime; //事务中用时间保持一直性
 
-        private static OleDbTransaction objTransaction = null; //事务需要在程序中增删节点时有用
+        private OleDbTransaction objTransaction = null; //事务需要在程序中增删节点时有用
         private OleDbConnection objConnection = new OleDbConnection();
 
         public string configTypeName = "";
@@ -39,6 +39,14 @@ namespace DBAccess.EAI
             objConnection.Open();
 
             insertdatetime = DateTime.Now;
+        }
+
+        /// <summary>
+        /// 关闭数据库连接
+        /// </summary>
+        public void Dispose()
+        {
+            objConnection.Close();
         }
 
         public string getConnectionstring()
@@ -155,7 +163,7 @@ namespace DBAccess.EAI
         /// <param name="cmdType">命令类型如 Text、StoreProcedure</param>
         /// <param name="cmdText">存储过程名或SQL语句</param>
         /// <param name="commandParameters">参数集</param>
-        /// <returns>受影响的行数</returns>
+        /// <returns>受影响的行数，出错时为-1</returns>
         public int ExecuteNonQuery(CommandType cmdType, string cmdText, params OleDbParameter[] commandParameters)
         {
             OleDbCommand cmd = new OleDbCommand();
@@ -174,6 +182,7 @@ namespace DBAccess.EAI
             catch (Exception e)
             {
                 ClsGlobal.objErrorControl.WriteErrorLog("EU0001002", "ClsOldDataHepler发生错误", "" + e.Message + cmdText, this.configTypeName);
+                val = -1;
             }
 
             return val;
@@ -202,6 +211,7 @@ namespace DBAccess.EAI
            }
            catch(Exception e){
                 ClsGlobal.objErrorControl.WriteErrorLog("EU0001002", "ClsOldDataHepler发生错误", "" + e.Message + cmdText, this.configTypeName);
+                val = -1;
             }
 
            return val;
@@ -225,7 +235,7 @@ namespace DBAccess.EAI
                     cmd.Transaction = objTransaction;
                 }
 
-                reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                reader = cmd.ExecuteReader(CommandBehavior.Default);
                 cmd.Parameters.Clear();
             }
             catch (Exception e)

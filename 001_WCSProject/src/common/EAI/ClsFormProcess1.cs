@@ -277,6 +277,12 @@ namespace Boundary.EAI
                     aForm.Close();
                 }
             }
+            if (ChildForm != null)
+            {
+                ChildForm.WindowState = FormWindowState.Maximized;
+                ChildForm.MdiParent = MDIForm;
+                ChildForm.Show();
+            }
         }
 
     }

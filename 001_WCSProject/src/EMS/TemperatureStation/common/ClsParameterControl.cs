@@ -231,6 +231,8 @@ namespace Control.STK
 
             ClsGlobal.isAccordingtoBills = isAccordingtoBills;
             ClsGlobal.isDevelop = isDevelop;
+            ClsGlobal.connectionsoftname = connectionsoftname;
+            ClsGlobal.connectionsoftPass = connectionsoftPass;
             ClsGlobal.defaultShowDBSetting = defaultShowDBSetting;
             ClsGlobal.defaultCursorBlankTime = defaultCursorBlankTime;
             ClsGlobal.defaultShowFileSetting = defaultShowFileSetting;
@@ -294,7 +296,7 @@ namespace Control.STK
         }
 
         /// <summary>
-        /// 读取浮点参数，无效时为 0
+        /// 读取浮点参数，无效时为 0，未配置时保留原值
         /// </summary>
         private static void getvalue(string keyname, ref double keyparam)
         {
@@ -310,14 +312,10 @@ namespace Control.STK
                     keyparam = 0;
                 }
             }
-            else
-            {
-                keyparam = 0;
-            }
         }
 
         /// <summary>
-        /// 读取整数参数，无效时为 0
+        /// 读取整数参数，无效时为 0，未配置时保留原值
         /// </summary>
         private static void getvalue(string keyname, ref int keyparam)
         {
@@ -333,14 +331,10 @@ namespace Control.STK
                     keyparam = 0;
                 }
             }
-            else
-            {
-                keyparam = 0;
-            }
         }
 
         /// <summary>
-        /// 读取布尔参数，Y 为真，其余为假
+        /// 读取布尔参数，Y 为真，其余为假，未配置时保留原值
         /// </summary>
         private static void getvalue(string keyname, ref bool keyparam)
         {
@@ -355,7 +349,10 @@ namespace Control.STK
                 keyparam = false;
                 return;
             }
-            keyparam = false;
+            if (!sValue.Equals(NullValue))
+            {
+                keyparam = false;
+            }
         }
 
         /// <summary>

@@ -134,6 +134,10 @@ namespace Control.STK
                     user = sKeyValue;
                 }
             }
+            if (PathKey != null)
+            {
+                PathKey.Close();
+            }
         }
         public static string Connectionstr(string dbms, string server, string database, string user, string password)
         {
