@@ -190,6 +190,16 @@ namespace WCSProject.Tests
             Assert.Equal(3, data[Start]);
             Assert.Equal(end - Start - 2, data[Start + 1]);
             Assert.Equal(new[] { "中秋订货会", "DZ0002", "" }, Encoding.Default.GetString(data, Start + 2, end - Start - 2).Split('\0'));
+
+            // 超过 255 字节时只发送放得下的单据
+            for (int i = 4; i <= 20; i++)
+            {
+                ClsGlobal.objDataConnect.DataExecute("insert into discount values ('DZ00" + i.ToString("00") + "', '0001', '年终订货会')");
+            }
+            data = new byte[1024];
+            end = ClsPRIRIZARealTimeControl.get_discountnos(data, Start, "0001");
+            Assert.Equal(end - Start - 2, data[Start + 1]);
+            Assert.Equal(data[Start] * 2, Encoding.Default.GetString(data, Start + 2, end - Start - 2).Split('\0').Length - 1);
         }
 
         [Fact]

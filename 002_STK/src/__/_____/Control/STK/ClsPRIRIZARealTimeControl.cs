@@ -339,6 +339,12 @@ namespace Control.STK
 			{
 				billno=ds.Tables[0].Rows[i]["billno"].ToString();
 				discountname=ds.Tables[0].Rows[i]["subjectname"].ToString();
+				//字节数只占一个字节，放不下的单据不再发送
+				if(count+System.Text.Encoding.Default.GetByteCount(billno+discountname)+2>255)
+				{
+					recordCount=i;
+					break;
+				}
 				value=System.Text.Encoding.Default.GetBytes(billno);
 				for(int j=0;j<value.Length;j++)
 				{
@@ -362,6 +368,7 @@ namespace Control.STK
 				count++;
 				
 			}
+			data[start]=(byte)recordCount;
 			data[start+1]=(byte)count;
 			return pointer_value;
 		}
@@ -376,7 +383,7 @@ namespace Control.STK
 			parameter.Value =shopCode;
 			myParameters[0] = parameter;
 
-			parameter = new OleDbParameter("@discountname",OleDbType.SmallInt,200);
+			parameter = new OleDbParameter("@discountname",OleDbType.VarChar,200);
 			parameter.Direction = ParameterDirection.Output;
 			myParameters[1] = parameter;
 
