@@ -99,6 +99,14 @@ namespace WCSProject.Tests
                 Assert.Equal(1, Click(form, "btnTestDB", DialogResult.OK));
                 Click(form, "btnClearSet", DialogResult.OK);
                 Assert.Equal("", dgFields.Rows[0].Cells["cCustField"].Value);
+
+                // 排序后双击旗标：切换所点的那一列
+                ((DataView)dgFields.DataSource).Sort = "cfieldName desc";
+                string sField = dgFields.Rows[0].Cells["cfieldName"].Value.ToString();
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                    .Invoke(dgFields, new object[] { new DataGridViewCellEventArgs(6, 0) });
+                Assert.Equal(sField, dgFields.Rows[0].Cells["cfieldName"].Value);
+                Assert.Equal("N", dgFields.Rows[0].Cells["bexportFlag"].Value);
             }
         }
 

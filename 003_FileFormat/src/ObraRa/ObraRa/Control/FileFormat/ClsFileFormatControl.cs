@@ -88,7 +88,7 @@ namespace Control.STK
         }
 
         /// <summary>
-        /// 依欄位設定組成Select語句
+        /// 依欄位設定組成Select語句，沒有設定欄位時為空字串
         /// </summary>
         /// <param name="fileType">File Type</param>
         /// <param name="isExport">出力(true)或入力(false)</param>
@@ -103,6 +103,10 @@ namespace Control.STK
             foreach (DataRow drField in dtFields.Rows)
             {
                 fields.Add(drField["cCustField"] + " as " + drField["cfieldName"]);
+            }
+            if (fields.Count == 0)
+            {
+                return string.Empty;
             }
 
             string sSQL = "select " + string.Join(",", fields.ToArray()) + " from " + getFileFormatValue(fileType + "DB", TABLENAME);

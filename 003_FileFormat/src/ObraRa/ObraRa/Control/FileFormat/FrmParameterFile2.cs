@@ -117,7 +117,7 @@ namespace Boundary.EAI
                     Control.STK.ClsParameterControl.ssFileSaveDir = DBAccess.EAI.ClsGlobal.xmlConfigPath + @"\" + DBAccess.EAI.ClsGlobal.defaultUsedSoftware;
                 }
 
-                if (txtFileSendDir.Text.Length > 0)
+                if (txtFileSendDir.Text.Trim().Length > 0)
                 {
                     Control.STK.ClsParameterControl.ssFileSendDir = txtFileSendDir.Text.Trim();
                 }
@@ -531,7 +531,8 @@ namespace Boundary.EAI
         private void cmbSeparateCharto_SelectedIndexChanged(object sender, EventArgs e)
         {
             bool isDB = cmbFormatType.SelectedIndex >= 2;
-            dgFields.Columns["nexportLen"].Visible = !isDB && cmbSeparateCharto.SelectedIndex == 3;
+            dgFields.Columns["nexportLen"].Visible = (!isDB && cmbSeparateCharto.SelectedIndex == 3) ||
+                  (isDB && (DBAccess.EAI.ClsGlobal.defaultSystemNo.Equals(DBAccess.EAI.ClsGlobal.defaultSystemNo8848)));
         }
         //起始分隔符
         private void cmbSeparateCharFrom_SelectedIndexChanged(object sender, EventArgs e)
@@ -557,12 +558,12 @@ namespace Boundary.EAI
                 }
 
                
-                string fieldValue = dtData.Rows[e.RowIndex][fieldName].ToString();
+                string fieldValue = dtData.DefaultView[e.RowIndex].Row[fieldName].ToString();
 
                 if (fieldValue.Equals("Y")) fieldValue = "N";
                else fieldValue = "Y";
 
-               dtData.Rows[e.RowIndex][fieldName] = fieldValue;
+               dtData.DefaultView[e.RowIndex].Row[fieldName] = fieldValue;
 
                 dgFields.DataSource = dtData.DefaultView;
             }
