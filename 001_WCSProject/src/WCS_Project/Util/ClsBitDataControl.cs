@@ -74,7 +74,7 @@ namespace Control.STK
             }
             string retstr = ascii.GetString(byteArray);
             string val = new string(' ', len - strLen);
-            retstr += val.Substring(0, len - strLen);
+            retstr += val;
             return retstr;
         }
 
@@ -95,7 +95,7 @@ namespace Control.STK
             }
             string retstr = ascii.GetString(byteArray);
             string val = new string(' ', len - strLen);
-            retstr = (val.Substring(0, len - strLen)) + retstr;
+            retstr = val + retstr;
             return retstr;
         }
 
