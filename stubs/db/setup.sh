@@ -20,5 +20,5 @@ sql "create database wcs owner wcs"
 sql "create database scaninfo owner wcs"
 export PGPASSWORD=wcs
 psql -q -v ON_ERROR_STOP=1 -h localhost -U wcs -d wcs -f "$here/wcs.sql"
-psql -q -v ON_ERROR_STOP=1 -h localhost -U wcs -d scaninfo -f "$root/001_WCSProject/src/WCS_Project/Util/SCANINFO.sql"
+psql -q -v ON_ERROR_STOP=1 -h localhost -U wcs -d scaninfo -f "$root/src/DBAccess/EAI/SCANINFO.sql"
 echo "databases wcs and scaninfo ready"
