@@ -1,11 +1,11 @@
-// Stand-in for the SQLDMO COM library (interop namespace `sqldemo`), which only exists for SQL Server on Windows:
+// Stand-in for the SQLDMO COM library (interop namespace `SQLDMO`), which only exists for SQL Server on Windows:
 // the members ClsDbOper calls. Backup runs pg_dump of the database into the file, Restore runs pg_restore of the
 // file into the database, both against the server, user and password given to Connect; a failing tool throws,
 // as the COM call would.
 using System;
 using System.Diagnostics;
 
-namespace sqldemo
+namespace SQLDMO
 {
     public enum SQLDMO_BACKUP_TYPE
     {

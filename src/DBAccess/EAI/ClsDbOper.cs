@@ -1,5 +1,5 @@
 using System;
-using sqldemo;
+using SQLDMO;
 
 namespace DBAccess.EAI
 {
@@ -25,14 +25,14 @@ namespace DBAccess.EAI
 		/// <param name="filename">目标文件名(绝对路径)</param>
 		public static void DbBackup(string dbsource,string user,string pwd,string dbname,string filename)
 		{
-			sqldemo.Backup oBkClass = new sqldemo.BackupClass();
-			sqldemo.SQLServer oServer = new sqldemo.SQLServerClass(); //SQLDMOSQLServer
+			SQLDMO.Backup oBkClass = new SQLDMO.BackupClass();
+			SQLDMO.SQLServer oServer = new SQLDMO.SQLServerClass(); //SQLDMOSQLServer
 			try
 			{
 				oServer.LoginSecure = false;
 				oServer.Connect(dbsource,user,pwd);
 
-				oBkClass.Action = sqldemo.SQLDMO_BACKUP_TYPE.SQLDMOBackup_Database;
+				oBkClass.Action = SQLDMO.SQLDMO_BACKUP_TYPE.SQLDMOBackup_Database;
 				oBkClass.Database= dbname;
 				oBkClass.Files= filename;
 				oBkClass.BackupSetName = dbname;
@@ -60,14 +60,14 @@ namespace DBAccess.EAI
 		/// <param name="filename">文件名(绝对路径)</param>
 		public static void DbRestore(string dbsource,string user,string pwd,string dbname,string filename)
 		{
-			sqldemo.Restore oRsClass = new sqldemo.RestoreClass();
-			sqldemo.SQLServer oServer = new sqldemo.SQLServerClass();
+			SQLDMO.Restore oRsClass = new SQLDMO.RestoreClass();
+			SQLDMO.SQLServer oServer = new SQLDMO.SQLServerClass();
 			try
 			{
                 oServer.LoginSecure = false;
                 oServer.Connect(dbsource, user, pwd);
 
-				oRsClass.Action = sqldemo.SQLDMO_RESTORE_TYPE.SQLDMORestore_Database;
+				oRsClass.Action = SQLDMO.SQLDMO_RESTORE_TYPE.SQLDMORestore_Database;
 				oRsClass.Database = dbname;
 				oRsClass.Files = filename;
                 oRsClass.FileNumber = 1;
