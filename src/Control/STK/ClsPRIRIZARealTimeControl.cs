@@ -835,19 +835,17 @@ namespace Control.STK
 			ref double applyamount, ref string applyer, ref int appendflag,ref string startdate,ref string enddate,ref string suppliercode,
 			ref double price)
 		{
-			int pointer_value = 0*4;
-			UInt16 rest;
+			int pointer_value = 0;
 			int i;
 			Byte temp1;
 			Byte resultflag;
-            System.Text.Encoding book = System.Text.Encoding.UTF8;
-			int int_temp1,int_temp2,int_temp3,int_tempSum,int_temp4,int_temp5,int_temp6;	
+            System.Text.Encoding encoding = System.Text.Encoding.UTF8;
+			int int_temp1,int_temp2,int_temp3,discountnoLen,int_temp4,int_temp5,int_temp6;	
 			try
 			{
 				nChannel = data[2+pointer_value];
 				temp1 = data[3+pointer_value];
 				nSerial = 0; 
-				rest = (UInt16)(6+pointer_value);
 				barcode = string.Empty;
 				Byte type=data[5 + pointer_value];
 				for(i=0;i<3;i++)
@@ -856,11 +854,10 @@ namespace Control.STK
 				}
 				SendData[3] =data[4 + pointer_value];
 				
-				pointer_value = rest;
+				pointer_value += 6;
                 nSerial = data[pointer_value];			// 识别号
                 pointer_value += 1;
 
-                resultflag = 0;
                 resultflag = data[pointer_value];
                 pointer_value += 1;
 
@@ -894,14 +891,14 @@ namespace Control.STK
 
 							if(int_temp1 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp1);
+								value = encoding.GetString(data,pointer_value,int_temp1);
 								shopCode= value.Trim().Replace("\0","");
 								pointer_value += int_temp1;
 							}
 
 							if(int_temp2 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp2);
+								value = encoding.GetString(data,pointer_value,int_temp2);
 								posno= value.Trim();
 								pointer_value += int_temp2;
 							}
@@ -912,7 +909,7 @@ namespace Control.STK
 							pointer_value ++;
 							if(int_temp1 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp1);
+								value = encoding.GetString(data,pointer_value,int_temp1);
 								shopCode= value.Trim().Replace("\0","");
 								pointer_value += int_temp1;
 							}
@@ -922,7 +919,7 @@ namespace Control.STK
 							pointer_value ++;
 							if(int_temp1 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp1);
+								value = encoding.GetString(data,pointer_value,int_temp1);
 								discountno = value.Trim().Replace("\0","");
 								pointer_value += int_temp1;
 							}
@@ -940,7 +937,7 @@ namespace Control.STK
 							pointer_value ++;
 							int_temp6 = data[pointer_value];
 							pointer_value ++;
-							int_tempSum = data[pointer_value];
+							discountnoLen = data[pointer_value];
 							pointer_value ++;
 							int int_temp7 = data[pointer_value];
 							pointer_value ++;
@@ -948,13 +945,13 @@ namespace Control.STK
 							pointer_value ++;
 							if(int_temp1 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp1);
+								value = encoding.GetString(data,pointer_value,int_temp1);
 								shopCode= value.Trim().Replace("\0","");
 								pointer_value += int_temp1;
 							}
 							if(int_temp2 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp2);
+								value = encoding.GetString(data,pointer_value,int_temp2);
 								try
 								{
 									ShopType= int.Parse(value);
@@ -967,13 +964,13 @@ namespace Control.STK
 							}
 							if(int_temp3 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp3);
+								value = encoding.GetString(data,pointer_value,int_temp3);
 								barcode= value.Trim().Replace("\0","");
 								pointer_value += int_temp3;
 							}
 							if(int_temp4 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp4);
+								value = encoding.GetString(data,pointer_value,int_temp4);
 								try
 								{
 									Can_uniongoods_apply= int.Parse(value);
@@ -986,21 +983,21 @@ namespace Control.STK
 							}
 							if(int_temp5 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp5);
+								value = encoding.GetString(data,pointer_value,int_temp5);
 								Serial_number= value.Trim().Replace("\0","");
 								pointer_value += int_temp5;
 							}
 							if(int_temp6 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp6);
+								value = encoding.GetString(data,pointer_value,int_temp6);
 								discountflag = int.Parse(value);
 								pointer_value += int_temp6;
 							}
-							if(int_tempSum >0)
+							if(discountnoLen >0)
 							{
-								value = book.GetString(data,pointer_value,int_tempSum);
+								value = encoding.GetString(data,pointer_value,discountnoLen);
 								discountno= value.Trim().Replace("\0","");
-								pointer_value += int_tempSum;
+								pointer_value += discountnoLen;
 							}
 							if(discountflag==0)
 							{
@@ -1008,13 +1005,13 @@ namespace Control.STK
 							}
 							if(int_temp7 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp7);
+								value = encoding.GetString(data,pointer_value,int_temp7);
 								startdate= value.Trim().Replace("\0","");
 								pointer_value += int_temp7;
 							}
 							if(int_temp8 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp8);
+								value = encoding.GetString(data,pointer_value,int_temp8);
 								enddate= value.Trim().Replace("\0","");
 								pointer_value += int_temp8;
 							}
@@ -1032,26 +1029,26 @@ namespace Control.STK
 							pointer_value ++;
 							if(int_temp1 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp1);
+								value = encoding.GetString(data,pointer_value,int_temp1);
 								shopCode= value.Trim().Replace("\0","");
 								pointer_value += int_temp1;
 							}
 							if(int_temp2 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp2);
+								value = encoding.GetString(data,pointer_value,int_temp2);
 								ShopType= int.Parse(value)	;
 								pointer_value += int_temp2;
 							}
 							if(int_temp3 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp3);
+								value = encoding.GetString(data,pointer_value,int_temp3);
 								barcode= value.Trim();
 								pointer_value += int_temp3;
 								barcode= barcode.Replace("\0","");
 							}
 							if(int_temp4 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp4);
+								value = encoding.GetString(data,pointer_value,int_temp4);
 								try
 								{
 									shopsendstd= double.Parse(value)	;
@@ -1064,7 +1061,7 @@ namespace Control.STK
 							}
 							if(int_temp5 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp5);
+								value = encoding.GetString(data,pointer_value,int_temp5);
 								try
 								{
 									applyamount= double.Parse(value);
@@ -1094,43 +1091,43 @@ namespace Control.STK
 
 							if(int_temp1 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp1);
+								value = encoding.GetString(data,pointer_value,int_temp1);
 								Serial_number= value.Trim().Replace("\0","");
 								pointer_value += int_temp1;
 							}
 							if(int_temp2 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp2);
+								value = encoding.GetString(data,pointer_value,int_temp2);
 								shopCode= value.Trim().Replace("\0","");
 								pointer_value += int_temp2;
 							}
 							if(int_temp3 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp3);
+								value = encoding.GetString(data,pointer_value,int_temp3);
 								ShopType= int.Parse(value);
 								pointer_value += int_temp3;
 							}
 							if(int_temp4 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp4);
+								value = encoding.GetString(data,pointer_value,int_temp4);
 								applyer= value.Trim().Replace("\0","");
 								pointer_value += int_temp4;
 							}
 							if(int_temp5 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp5);
+								value = encoding.GetString(data,pointer_value,int_temp5);
 								discountflag = int.Parse(value);
 								pointer_value += int_temp5;
 							}
 							if(int_temp6 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp6);
+								value = encoding.GetString(data,pointer_value,int_temp6);
 								discountno= value.Trim().Replace("\0","");
 								pointer_value += int_temp6;
 							}
 							if(int_temp7 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp7);
+								value = encoding.GetString(data,pointer_value,int_temp7);
 								appendflag= int.Parse(value);
 								pointer_value += int_temp7;
 							}
@@ -1142,13 +1139,13 @@ namespace Control.STK
 							pointer_value ++;
 							if(int_temp1 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp1);
+								value = encoding.GetString(data,pointer_value,int_temp1);
 								shopCode= value.Trim().Replace("\0","");
 								pointer_value += int_temp1;
 							}
 							if(int_temp2 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp2);
+								value = encoding.GetString(data,pointer_value,int_temp2);
 								Serial_number= value.Trim().Replace("\0","");
 								pointer_value += int_temp2;
 							}
@@ -1160,13 +1157,13 @@ namespace Control.STK
 							pointer_value ++;
 							if(int_temp1 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp1);
+								value = encoding.GetString(data,pointer_value,int_temp1);
 								Serial_number= value.Trim().Replace("\0","");
 								pointer_value += int_temp1;
 							}
 							if(int_temp2 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp2);
+								value = encoding.GetString(data,pointer_value,int_temp2);
 								barcode= value.Trim().Replace("\0","");
 								pointer_value += int_temp2;
 							}
@@ -1180,19 +1177,19 @@ namespace Control.STK
 							pointer_value ++;
 							if(int_temp1 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp1);
+								value = encoding.GetString(data,pointer_value,int_temp1);
 								suppliercode= value.Trim().Replace("\0","");
 								pointer_value += int_temp1;
 							}
 							if(int_temp2 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp2);
+								value = encoding.GetString(data,pointer_value,int_temp2);
 								barcode= value.Trim().Replace("\0","");
 								pointer_value += int_temp2;
 							}
 							if(int_temp3 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp3);
+								value = encoding.GetString(data,pointer_value,int_temp3);
 								try
 								{
 									price= double.Parse(value);
@@ -1223,25 +1220,25 @@ namespace Control.STK
 							pointer_value ++;
 							if(int_temp1 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp1);
+								value = encoding.GetString(data,pointer_value,int_temp1);
 								Serial_number= value.Trim().Replace("\0","");
 								pointer_value += int_temp1;
 							}
 							if(int_temp2 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp2);
+								value = encoding.GetString(data,pointer_value,int_temp2);
 								barcode= value.Trim().Replace("\0","");
 								pointer_value += int_temp2;
 							}
 							if(int_temp3 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp3);
+								value = encoding.GetString(data,pointer_value,int_temp3);
 								appendflag= int.Parse(value);
 								pointer_value += int_temp3;
 							}
 							if(int_temp4 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp4);
+								value = encoding.GetString(data,pointer_value,int_temp4);
 								try
 								{
 									applyamount= double.Parse(value);
@@ -1254,7 +1251,7 @@ namespace Control.STK
 							}
 							if(int_temp5 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp5);
+								value = encoding.GetString(data,pointer_value,int_temp5);
 								try
 								{
 									shopsendstd= double.Parse(value);
@@ -1267,7 +1264,7 @@ namespace Control.STK
 							}
 							if(int_temp6 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp6);
+								value = encoding.GetString(data,pointer_value,int_temp6);
 								try
 								{
 									price= double.Parse(value);
@@ -1280,13 +1277,13 @@ namespace Control.STK
 							}
 							if(int_temp7 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp7);
+								value = encoding.GetString(data,pointer_value,int_temp7);
 								startdate=value.Trim().Replace("\0","");
 								pointer_value += int_temp7;
 							}
 							if(int_temp8 >0)
 							{
-								value = book.GetString(data,pointer_value,int_temp8);
+								value = encoding.GetString(data,pointer_value,int_temp8);
 								applyer=value.Trim().Replace("\0","");
 								pointer_value += int_temp8;
 							}
