@@ -9,7 +9,7 @@ namespace DBAccess.EAI
         /// <summary>
         /// 程序语言区域
         /// </summary>
-        private static System.Globalization.CultureInfo AppCultureInfo1 = null;
+        private static System.Globalization.CultureInfo appCultureInfo = null;
 
         /// <summary>
         /// 程序语言区域，设置时同步界面线程和资源
@@ -18,15 +18,15 @@ namespace DBAccess.EAI
         {
             get
             {
-                if (AppCultureInfo1 == null)
-                    AppCultureInfo1 = new System.Globalization.CultureInfo("");
-                return AppCultureInfo1;
+                if (appCultureInfo == null)
+                    appCultureInfo = new System.Globalization.CultureInfo("");
+                return appCultureInfo;
             }
             set
             {
-                AppCultureInfo1 = value;
-                System.Threading.Thread.CurrentThread.CurrentUICulture = AppCultureInfo1;
-                BRATENO.Properties.CommResource.Culture = AppCultureInfo1;
+                appCultureInfo = value;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = appCultureInfo;
+                BRATENO.Properties.CommResource.Culture = appCultureInfo;
             }
         }
 
