@@ -45,7 +45,7 @@ namespace Control.STK
 
 
             //注册表中读取数据库
-            string sRegAddress = string.Empty; ;
+            string sRegAddress = string.Empty;
             DataRow[] rows = mydt.Select("KeyName=" + ClsCommon.GetSqlString(KEYNAMELOCATION));
             if (rows.Length > 0)
             {

@@ -43,7 +43,6 @@ namespace DBAccess.EAI
 			{
 				ret.AppendFormat("{0:X2}", b);
 			}
-			ret.ToString();
 			return ret.ToString();
 		}
 		catch
@@ -85,7 +84,6 @@ namespace DBAccess.EAI
                     CryptoStreamMode.Write);
                 cs.Write(inputByteArray, 0, inputByteArray.Length);
                 cs.FlushFinalBlock();
-                StringBuilder ret = new StringBuilder();
                 return System.Text.Encoding.Default.GetString(ms.ToArray());
             }
             catch

@@ -14,7 +14,7 @@ namespace Entity.STK
         /// </summary>
         public ClsScanInfo()
         {
-            nAmount = (double)1;
+            nAmount = 1;
             nOrginType = 0;
             bUseFlag = "N";
             cMachineNo = string.Empty;
