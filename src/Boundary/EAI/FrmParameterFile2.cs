@@ -153,70 +153,70 @@ namespace Boundary.EAI
                 string fileTypeinparams = fileTypeparams + "IN";
                 string fileTypeoutparams = fileTypeparams + "OUT";
 
-                string fileType = cmbFileTypeFrom.Text;
+                string value = cmbFileTypeFrom.Text;
 
-                objFileFormatControl.updateFileFormatValue(fileTypeinparams, Control.STK.ClsFileFormatControl.FILETYPE, fileType);
+                objFileFormatControl.updateFileFormatValue(fileTypeinparams, Control.STK.ClsFileFormatControl.FILETYPE, value);
 
                 if (cmbSeparateCharFrom.SelectedIndex >= 0)
                 {
-                    fileType = cmbSeparateChar.Items[cmbSeparateCharFrom.SelectedIndex].ToString();
+                    value = cmbSeparateChar.Items[cmbSeparateCharFrom.SelectedIndex].ToString();
                 }
                 else
                 {
-                    fileType = cmbSeparateCharFrom.Text;
+                    value = cmbSeparateCharFrom.Text;
                 }
-                objFileFormatControl.updateFileFormatValue(fileTypeinparams, Control.STK.ClsFileFormatControl.SEPARATER, fileType);
+                objFileFormatControl.updateFileFormatValue(fileTypeinparams, Control.STK.ClsFileFormatControl.SEPARATER, value);
                 
-                fileType = ckbhasTitleFrom.Checked ? "Y" : "N";
+                value = ckbhasTitleFrom.Checked ? "Y" : "N";
 
-                objFileFormatControl.updateFileFormatValue(fileTypeinparams, Control.STK.ClsFileFormatControl.HASTITLE, fileType);
+                objFileFormatControl.updateFileFormatValue(fileTypeinparams, Control.STK.ClsFileFormatControl.HASTITLE, value);
 
                 //================================================
 
-                fileType = cmbFileFormatto.Text;
+                value = cmbFileFormatto.Text;
 
-                objFileFormatControl.updateFileFormatValue(fileTypeoutparams, Control.STK.ClsFileFormatControl.FILETYPE, fileType);
+                objFileFormatControl.updateFileFormatValue(fileTypeoutparams, Control.STK.ClsFileFormatControl.FILETYPE, value);
 
                 if (cmbSeparateCharto.SelectedIndex >= 0)
                 {
-                    fileType = cmbSeparateChar.Items[cmbSeparateCharto.SelectedIndex].ToString();
+                    value = cmbSeparateChar.Items[cmbSeparateCharto.SelectedIndex].ToString();
                 }
                 else
                 {
-                    fileType = cmbSeparateCharto.Text;
+                    value = cmbSeparateCharto.Text;
                 }
-                objFileFormatControl.updateFileFormatValue(fileTypeoutparams, Control.STK.ClsFileFormatControl.SEPARATER, fileType);
+                objFileFormatControl.updateFileFormatValue(fileTypeoutparams, Control.STK.ClsFileFormatControl.SEPARATER, value);
 
-                fileType = ckbhasTitleto.Checked ? "Y" : "N";
+                value = ckbhasTitleto.Checked ? "Y" : "N";
 
-                objFileFormatControl.updateFileFormatValue(fileTypeoutparams, Control.STK.ClsFileFormatControl.HASTITLE, fileType);
+                objFileFormatControl.updateFileFormatValue(fileTypeoutparams, Control.STK.ClsFileFormatControl.HASTITLE, value);
 
-                fileType = txtbQuote.Text;
+                value = txtbQuote.Text;
 
-                objFileFormatControl.updateFileFormatValue(fileTypeoutparams, Control.STK.ClsFileFormatControl.QUOTE, fileType);
+                objFileFormatControl.updateFileFormatValue(fileTypeoutparams, Control.STK.ClsFileFormatControl.QUOTE, value);
 
-                fileType = ckbNumberExcept.Checked ? "Y" : "N";
+                value = ckbNumberExcept.Checked ? "Y" : "N";
 
-                objFileFormatControl.updateFileFormatValue(fileTypeoutparams, Control.STK.ClsFileFormatControl.NUMBEREXCEPT, fileType);
+                objFileFormatControl.updateFileFormatValue(fileTypeoutparams, Control.STK.ClsFileFormatControl.NUMBEREXCEPT, value);
 
-                fileType = ckbAllowEmpty.Checked ? "Y" : "N";
+                value = ckbAllowEmpty.Checked ? "Y" : "N";
 
-                objFileFormatControl.updateFileFormatValue(fileTypeoutparams, Control.STK.ClsFileFormatControl.ALLOWNULL, fileType);
+                objFileFormatControl.updateFileFormatValue(fileTypeoutparams, Control.STK.ClsFileFormatControl.ALLOWNULL, value);
 
-                fileType = txtbFixedSEPARATER.Text;
+                value = txtbFixedSEPARATER.Text;
 
-                objFileFormatControl.updateFileFormatValue(fileTypeoutparams, Control.STK.ClsFileFormatControl.FIXEDSEPARATER, fileType);
+                objFileFormatControl.updateFileFormatValue(fileTypeoutparams, Control.STK.ClsFileFormatControl.FIXEDSEPARATER, value);
 
-                fileType = cmbNumberDigit.Text;
+                value = cmbNumberDigit.Text;
 
-                objFileFormatControl.updateFileFormatValue(fileTypeoutparams, Control.STK.ClsFileFormatControl.NUMBERDIGIT, fileType);
+                objFileFormatControl.updateFileFormatValue(fileTypeoutparams, Control.STK.ClsFileFormatControl.NUMBERDIGIT, value);
 
                 //SQL Select
                 fileTypeparams = fileTypeparams + "DB";
-                fileType = txtbTABLENAME.Text;
-                objFileFormatControl.updateFileFormatValue(fileTypeparams, Control.STK.ClsFileFormatControl.TABLENAME, fileType);
-                fileType = txtbCONDITION.Text;
-                objFileFormatControl.updateFileFormatValue(fileTypeparams, Control.STK.ClsFileFormatControl.CONDITION, fileType);
+                value = txtbTABLENAME.Text;
+                objFileFormatControl.updateFileFormatValue(fileTypeparams, Control.STK.ClsFileFormatControl.TABLENAME, value);
+                value = txtbCONDITION.Text;
+                objFileFormatControl.updateFileFormatValue(fileTypeparams, Control.STK.ClsFileFormatControl.CONDITION, value);
 
                 if (dtData == null) return;
                 DataTable dtChange = dtData.GetChanges();
@@ -545,10 +545,10 @@ namespace Boundary.EAI
         {
             if (e.RowIndex < 0 || dtData == null) return;
 
-             if (e.ColumnIndex == 3 || e.ColumnIndex == 6)
+             if (e.ColumnIndex == bimportFlag.Index || e.ColumnIndex == bexportFlag.Index)
             {
                 string fieldName = string.Empty;
-                if (e.ColumnIndex == 3)
+                if (e.ColumnIndex == bimportFlag.Index)
                 {
                     fieldName = "bimportFlag";
                 }
