@@ -39,9 +39,9 @@ namespace Control.STK
                 }
             }
 
-            ASCIIEncoding bytes = new ASCIIEncoding();
+            ASCIIEncoding encoding = new ASCIIEncoding();
 
-            byte[] bcommand = bytes.GetBytes(command);
+            byte[] bcommand = encoding.GetBytes(command);
 
 
             int minlen = Math.Min(bcommand.Length, b2.Length);
@@ -65,16 +65,15 @@ namespace Control.STK
         /// <returns>补足后的字符</returns>
         public static string FillString(string inputstr, int len)
         {
-            System.Text.Encoding ascii = System.Text.Encoding.Default;
-            byte[] byteArray = ascii.GetBytes(inputstr);
+            System.Text.Encoding encoding = System.Text.Encoding.Default;
+            byte[] byteArray = encoding.GetBytes(inputstr);
             int strLen = byteArray.Length;
             if (strLen >= len)
             {
-                return ascii.GetString(byteArray, 0, len);
+                return encoding.GetString(byteArray, 0, len);
             }
-            string retstr = ascii.GetString(byteArray);
-            string val = new string(' ', len - strLen);
-            retstr += val;
+            string retstr = encoding.GetString(byteArray);
+            retstr += new string(' ', len - strLen);
             return retstr;
         }
 
@@ -86,16 +85,15 @@ namespace Control.STK
         /// <returns></returns>
         public static string FillStringLeft(string inputstr, int len)
         {
-            System.Text.Encoding ascii = System.Text.Encoding.Default;
-            byte[] byteArray = ascii.GetBytes(inputstr);
+            System.Text.Encoding encoding = System.Text.Encoding.Default;
+            byte[] byteArray = encoding.GetBytes(inputstr);
             int strLen = byteArray.Length;
             if (strLen >= len)
             {
-                return ascii.GetString(byteArray, 0, len);
+                return encoding.GetString(byteArray, 0, len);
             }
-            string retstr = ascii.GetString(byteArray);
-            string val = new string(' ', len - strLen);
-            retstr = val + retstr;
+            string retstr = encoding.GetString(byteArray);
+            retstr = new string(' ', len - strLen) + retstr;
             return retstr;
         }
 
@@ -111,8 +109,8 @@ namespace Control.STK
         /// <returns></returns>
         public static string getSubString(string inputstr, int start, int sublen)
         {
-            System.Text.Encoding ascii = System.Text.Encoding.Default;
-            byte[] byteArray = ascii.GetBytes(inputstr);
+            System.Text.Encoding encoding = System.Text.Encoding.Default;
+            byte[] byteArray = encoding.GetBytes(inputstr);
             int strLen = byteArray.Length;
             if (strLen <= start)
             {
@@ -120,12 +118,12 @@ namespace Control.STK
             }
             else if (strLen >= start + sublen)
             {
-                return ascii.GetString(byteArray, start, sublen);
+                return encoding.GetString(byteArray, start, sublen);
             }
 
             else
             {
-                return ascii.GetString(byteArray, start, strLen - start);
+                return encoding.GetString(byteArray, start, strLen - start);
             }
         }
     }
